@@ -1,0 +1,403 @@
+using System;
+using ModelBase;
+
+namespace SomeModel
+{
+/// <summary>
+/// Sample model whose setters raise a change notice and mark dirty only when the value really
+/// changes, unless FForceNotify is set.
+/// </summary>
+public class  TSomeModel: TModelBase
+{
+    internal string FSomeString;
+    internal bool FForceNotify;
+    internal int FSomeInteger;
+    internal bool FSomeBoolean;
+    internal DateTime FSomeDateTime;
+    public void bg()
+    {
+        // Replaces a null string with empty before the constructor assigns fields.
+        if(string.IsNullOrEmpty(FSomeString)) FSomeString="";
+    }
+#line 13 "SomeModel.pas"
+    protected internal string GetSomeString()
+    {
+
+        return FSomeString;
+#line 14 "SomeModel.pas"
+    }
+    public string SomeString
+    {
+      get
+      {
+        TSomeModel _Self = this;
+        return _Self.GetSomeString();
+      }
+      set
+      {
+        TSomeModel _Self = this;
+        _Self.SetSomeString(value);
+      }
+    }
+#line 11 "SomeModel.pas"
+#line 12 "SomeModel.pas"
+#line 15 "SomeModel.pas"
+    protected internal void SetSomeString(string Value)
+    {
+        bool force=false;
+        /*boolean;*/
+        TSomeModel _Self = this;
+        string LString="";
+        /*string;*/
+        string msg="";
+        /*string;*/
+        try
+        {
+            // force is always false here, so only a changed value or FForceNotify lets the update
+            // through.
+            if((this.FSomeString!=Value||force)||this.FForceNotify)
+            {
+                this.FSomeString=Value;
+                _Self.NotifyPropertyChanged(/*"SomeString"*/"SomeString");
+                // The dirty flag is set after the notice, so a handler reading Dirty for this
+                // change still sees the old flag.
+                _Self.Dirty=true;
+            }
+        }
+        catch (Exception LException)
+        {
+            LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'SetSomeString'*/"SetSomeString",LException.StackTrace.ToString());
+            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
+        }
+#line 22 "SomeModel.pas"
+    }
+#line 24 "SomeModel.pas"
+    protected internal int GetSomeInteger()
+    {
+
+        return FSomeInteger;
+#line 25 "SomeModel.pas"
+    }
+    public int SomeInteger
+    {
+      get
+      {
+        TSomeModel _Self = this;
+        return _Self.GetSomeInteger();
+      }
+      set
+      {
+        TSomeModel _Self = this;
+        _Self.SetSomeInteger(value);
+      }
+    }
+#line 26 "SomeModel.pas"
+#line 27 "SomeModel.pas"
+#line 28 "SomeModel.pas"
+    protected internal void SetSomeInteger(int Value)
+    {
+        bool force=false;
+        /*boolean;*/
+        TSomeModel _Self = this;
+        string LString="";
+        /*string;*/
+        string msg="";
+        /*string;*/
+        try
+        {
+            // Same rule as the string setter: equal values are ignored unless FForceNotify is on.
+            if((this.FSomeInteger!=Value||force)||this.FForceNotify)
+            {
+                this.FSomeInteger=Value;
+                _Self.NotifyPropertyChanged(/*"SomeInteger"*/"SomeInteger");
+                _Self.Dirty=true;
+            }
+        }
+        catch (Exception LException)
+        {
+            LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'SetSomeInteger'*/"SetSomeInteger",LException.StackTrace.ToString());
+            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
+        }
+#line 35 "SomeModel.pas"
+    }
+#line 37 "SomeModel.pas"
+    protected internal bool GetSomeBoolean()
+    {
+
+        return FSomeBoolean;
+#line 38 "SomeModel.pas"
+    }
+    public bool SomeBoolean
+    {
+      get
+      {
+        TSomeModel _Self = this;
+        return _Self.GetSomeBoolean();
+      }
+      set
+      {
+        TSomeModel _Self = this;
+        _Self.SetSomeBoolean(value);
+      }
+    }
+#line 39 "SomeModel.pas"
+#line 40 "SomeModel.pas"
+#line 41 "SomeModel.pas"
+    protected internal void SetSomeBoolean(bool Value)
+    {
+        bool force=false;
+        /*boolean;*/
+        TSomeModel _Self = this;
+        string LString="";
+        /*string;*/
+        string msg="";
+        /*string;*/
+        try
+        {
+            // Equal booleans raise nothing unless FForceNotify is on.
+            if((this.FSomeBoolean!=Value||force)||this.FForceNotify)
+            {
+                this.FSomeBoolean=Value;
+                _Self.NotifyPropertyChanged(/*'SomeBoolean'*/"SomeBoolean");
+                _Self.Dirty=true;
+            }
+        }
+        catch (Exception LException)
+        {
+            LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'SetSomeBoolean'*/"SetSomeBoolean",LException.StackTrace.ToString());
+            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
+        }
+#line 49 "SomeModel.pas"
+    }
+#line 51 "SomeModel.pas"
+    protected internal DateTime GetSomeDateTime()
+    {
+
+        return FSomeDateTime;
+#line 52 "SomeModel.pas"
+    }
+    public DateTime SomeDateTime
+    {
+      get
+      {
+        TSomeModel _Self = this;
+        return _Self.GetSomeDateTime();
+      }
+      set
+      {
+        TSomeModel _Self = this;
+        _Self.SetSomeDateTime(value);
+      }
+    }
+#line 53 "SomeModel.pas"
+#line 54 "SomeModel.pas"
+#line 55 "SomeModel.pas"
+    protected internal void SetSomeDateTime(DateTime Value)
+    {
+        bool force=false;
+        /*boolean;*/
+        TSomeModel _Self = this;
+        string LString="";
+        /*string;*/
+        string msg="";
+        /*string;*/
+        try
+        {
+            // DateTime inequality compares ticks only, so a value differing only in Kind counts as
+            // unchanged.
+            if((this.FSomeDateTime!=Value||force)||this.FForceNotify)
+            {
+                this.FSomeDateTime=Value;
+                _Self.NotifyPropertyChanged(/*'SomeDateTime'*/"SomeDateTime");
+                _Self.Dirty=true;
+            }
+        }
+        catch (Exception LException)
+        {
+            LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'SetSomeDateTime'*/"SetSomeDateTime",LException.StackTrace.ToString());
+            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
+        }
+#line 63 "SomeModel.pas"
+    }
+#line 65 "SomeModel.pas"
+    public void Destroy()
+    {
+        TSomeModel _Self = this;
+
+        ((TModelBase)_Self).Destroy();
+
+#line 69 "SomeModel.pas"
+    }
+
+    // Constructors
+    public TSomeModel()
+    // Initialization
+    {
+        // Each assignment runs through a setter, so construction raises notices and leaves Dirty
+        // true; with no key set, the base constructor already made it "(new)".
+        TSomeModel _Self = this;
+
+        _Self.bg();
+
+        _Self.SomeString=/*''*/"";
+        _Self.SomeInteger=(int)(0);
+        _Self.SomeBoolean=false;
+        // Uses local time at construction, so two new models rarely hold equal dates.
+        _Self.SomeDateTime=DateTime.Now;
+    }
+#line 72 "SomeModel.pas"
+#line 94 "SomeModel.pas"
+    /// <summary>
+    /// Re-assigns every property to itself with FForceNotify on, so listeners get a notice for each
+    /// field without values changing.
+    /// </summary>
+    public void RefreshModel(bool bPreserveDirty)
+    {
+        TSomeModel _Self = this;
+        string LString="";
+        /*string;*/
+        bool mBoolean=false;
+        /*boolean;*/
+        try
+        {
+            try
+            {
+                this.FForceNotify=true;
+                // Saved before the re-assignments, because each forced setter sets Dirty to true.
+                mBoolean=_Self.Dirty;
+                // Key raises its notice whatever the flag, since SetKey does not compare values.
+                _Self.Key=_Self.Key;
+                _Self.SomeString=_Self.SomeString;
+                _Self.SomeBoolean=_Self.SomeBoolean;
+                _Self.SomeInteger=_Self.SomeInteger;
+                _Self.SomeDateTime=_Self.SomeDateTime;
+                if(bPreserveDirty)
+                {
+                    _Self.Dirty=mBoolean;
+                }
+                else
+                {
+                    _Self.Dirty=false;
+                }
+            }
+            finally
+            {
+                // Cleared in finally so a failing setter cannot leave later setters always
+                // notifying.
+                this.FForceNotify = false;
+            }
+        }
+        catch (Exception LException)
+        {
+            LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'RefreshModel'*/"RefreshModel",LException.StackTrace.ToString());
+            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
+        }
+#line 110 "SomeModel.pas"
+    }
+#line 126 "SomeModel.pas"
+#line 147 "SomeModel.pas"
+    /// <summary>
+    /// Rejects a blank or "(new)" key, clears Dirty on success; sFilePath is not read here.
+    /// </summary>
+    public static bool OpenFromSettings(ref TSomeModel objModel,string sFilePath)
+    {
+        bool tValue;
+        /*boolean*/
+        string LString="";
+        /*string*/
+        string msg="";
+        /*string*/
+        Object tObj;
+        /*object*/
+        bool mBoolean=false;
+        /*boolean;*/
+        try
+        {
+            try
+            {
+                tObj=false;
+                mBoolean=false;
+                if((string.IsNullOrWhiteSpace(objModel.Key)))
+                {
+                    throw new Exception(/*'model.Key is null'*/"model.Key is null");
+                }
+                if(objModel.Key==/*'(new)'*/"(new)")
+                {
+                    throw new Exception(/*'model.Key is still new'*/"model.Key is still new");
+                }
+                // mBoolean is always false at this point, so a valid key always clears Dirty.
+                if(!mBoolean)
+                {
+                    objModel.Dirty=false;
+                }
+            }
+            finally
+            {
+                // Success is set in finally, but on a thrown check the catch rethrows, so false is
+                // never returned.
+                tValue=true;
+            }
+        }
+        catch (Exception LException)
+        {
+            LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'OpenFromSettings'*/"OpenFromSettings",LException.StackTrace.ToString());
+            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
+            // Rethrowing with throw LException resets the stack trace to this method.
+            throw LException;
+        }
+        return tValue;
+#line 157 "SomeModel.pas"
+    }
+#line 177 "SomeModel.pas"
+    /// <summary>
+    /// Same key checks as opening; sFilePath is not read here.
+    /// </summary>
+    public static bool SaveToSettings(ref TSomeModel objModel,string sFilePath)
+    {
+        bool tValue;
+        /*boolean*/
+        string LString="";
+        /*string*/
+        string msg="";
+        /*string*/
+        try
+        {
+            try
+            {
+                if((string.IsNullOrWhiteSpace(objModel.Key)))
+                {
+                    throw new Exception(/*'model.Key is null'*/"model.Key is null");
+                }
+                if(objModel.Key==/*'(new)'*/"(new)")
+                {
+                    throw new Exception(/*'model.Key is still new'*/"model.Key is still new");
+                }
+            }
+            finally
+            {
+                // In finally, so Dirty is cleared even when a key check throws and the exception
+                // is rethrown.
+                objModel.Dirty=false;
+                tValue=true;
+            }
+        }
+        catch (Exception LException)
+        {
+            // The key is wrapped in a set before formatting, so the logged text is the set's
+            // string form.
+            msg= string.Format(/*"Key: '{0}'"*/"Key: '{0}'",(object)PABCSystem.PABCSystem.CreateSet(new object[]{objModel.Key}));
+            PABCSystem.PABCSystem.Writeln(msg);
+            LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'SaveToSettings'*/"SaveToSettings",LException.StackTrace.ToString());
+            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
+            throw LException;
+        }
+        return tValue;
+#line 186 "SomeModel.pas"
+    }
+
+static TSomeModel()
+{
+}
+#line 2 "SomeModel.pas"
+}
+}
