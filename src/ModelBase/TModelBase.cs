@@ -4,6 +4,11 @@ using System.Collections.Generic;
 namespace ModelBase
 {
 /// <summary>
+/// A property-change handler: called with the name of the property that changed.
+/// </summary>
+public delegate void TProcArgString(string propertyName);
+
+/// <summary>
 /// Base model: holds a key, a dirty flag and a list of string-argument handlers called on each
 /// property change.
 /// </summary>
