@@ -71,9 +71,8 @@ public class  TModelBase
         }
         catch (Exception LException)
         {
-            // This writes LString before it is assigned, so the line printed is empty.
-            PABCSystem.PABCSystem.Writeln(LString);
             LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'OnNotifyPropertyChanged'*/"OnNotifyPropertyChanged",LException.StackTrace.ToString());
+            PABCSystem.PABCSystem.Writeln(LString);
             Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
         }
 
