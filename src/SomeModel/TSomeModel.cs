@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using ModelBase;
 
 namespace SomeModel
@@ -297,7 +300,18 @@ public class  TSomeModel: TModelBase
 #line 126 "SomeModel.pas"
 #line 147 "SomeModel.pas"
     /// <summary>
-    /// Rejects a blank or "(new)" key, clears Dirty on success; sFilePath is not read here.
+    /// The index after the last line of the section that starts at iStart: the next "[" line, or
+    /// the end.
+    /// </summary>
+    internal static int SectionEnd(List<string> LLines,int iStart)
+    {
+        int iEnd=iStart+1;
+        while(iEnd<LLines.Count&&!LLines[iEnd].StartsWith("[")) iEnd++;
+        return iEnd;
+    }
+    /// <summary>
+    /// Rejects a blank or "(new)" key, reads the section named by the key from the settings file
+    /// sFilePath into the model, clears Dirty on success.
     /// </summary>
     public static bool OpenFromSettings(ref TSomeModel objModel,string sFilePath)
     {
@@ -325,6 +339,21 @@ public class  TSomeModel: TModelBase
                 {
                     throw new Exception(/*'model.Key is still new'*/"model.Key is still new");
                 }
+                List<string> LLines=new List<string>(File.ReadAllLines(sFilePath));
+                int iStart=LLines.IndexOf("["+objModel.Key+"]");
+                if(iStart<0)
+                {
+                    throw new Exception("model.Key is not in "+sFilePath);
+                }
+                Dictionary<string,string> LValues=new Dictionary<string,string>();
+                foreach(string sLine in LLines.GetRange(iStart+1,SectionEnd(LLines,iStart)-iStart-1))
+                {
+                    LValues[sLine.Substring(0,sLine.IndexOf('='))]=sLine.Substring(sLine.IndexOf('=')+1);
+                }
+                objModel.SomeString=LValues["SomeString"];
+                objModel.SomeInteger=int.Parse(LValues["SomeInteger"],CultureInfo.InvariantCulture);
+                objModel.SomeBoolean=bool.Parse(LValues["SomeBoolean"]);
+                objModel.SomeDateTime=DateTime.Parse(LValues["SomeDateTime"],CultureInfo.InvariantCulture,DateTimeStyles.RoundtripKind);
                 // mBoolean is always false at this point, so a valid key always clears Dirty.
                 if(!mBoolean)
                 {
@@ -350,7 +379,8 @@ public class  TSomeModel: TModelBase
     }
 #line 177 "SomeModel.pas"
     /// <summary>
-    /// Same key checks as opening; sFilePath is not read here.
+    /// Same key checks as opening; writes the model into the settings file sFilePath as the
+    /// section named by its key, replacing a section of that key and keeping the others.
     /// </summary>
     public static bool SaveToSettings(ref TSomeModel objModel,string sFilePath)
     {
@@ -372,6 +402,16 @@ public class  TSomeModel: TModelBase
                 {
                     throw new Exception(/*'model.Key is still new'*/"model.Key is still new");
                 }
+                List<string> LLines=new List<string>();
+                if(File.Exists(sFilePath)) LLines.AddRange(File.ReadAllLines(sFilePath));
+                int iStart=LLines.IndexOf("["+objModel.Key+"]");
+                if(iStart>=0) LLines.RemoveRange(iStart,SectionEnd(LLines,iStart)-iStart);
+                LLines.Add("["+objModel.Key+"]");
+                LLines.Add("SomeString="+objModel.SomeString);
+                LLines.Add("SomeInteger="+objModel.SomeInteger.ToString(CultureInfo.InvariantCulture));
+                LLines.Add("SomeBoolean="+objModel.SomeBoolean.ToString());
+                LLines.Add("SomeDateTime="+objModel.SomeDateTime.ToString("o",CultureInfo.InvariantCulture));
+                File.WriteAllLines(sFilePath,LLines);
             }
             finally
             {
