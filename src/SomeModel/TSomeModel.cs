@@ -348,7 +348,8 @@ public class  TSomeModel: TModelBase
                 Dictionary<string,string> LValues=new Dictionary<string,string>();
                 foreach(string sLine in LLines.GetRange(iStart+1,SectionEnd(LLines,iStart)-iStart-1))
                 {
-                    LValues[sLine.Substring(0,sLine.IndexOf('='))]=sLine.Substring(sLine.IndexOf('=')+1);
+                    int iEquals=sLine.IndexOf('=');
+                    if(iEquals>0) LValues[sLine.Substring(0,iEquals)]=sLine.Substring(iEquals+1);
                 }
                 objModel.SomeString=LValues["SomeString"];
                 objModel.SomeInteger=int.Parse(LValues["SomeInteger"],CultureInfo.InvariantCulture);
