@@ -413,12 +413,11 @@ public class  TSomeModel: TModelBase
                 LLines.Add("SomeBoolean="+objModel.SomeBoolean.ToString());
                 LLines.Add("SomeDateTime="+objModel.SomeDateTime.ToString("o",CultureInfo.InvariantCulture));
                 File.WriteAllLines(sFilePath,LLines);
+                // Cleared only once written, so a failed save leaves the changes flagged.
+                objModel.Dirty=false;
             }
             finally
             {
-                // In finally, so Dirty is cleared even when a key check throws and the exception
-                // is rethrown.
-                objModel.Dirty=false;
                 tValue=true;
             }
         }

@@ -74,7 +74,9 @@ namespace MainFormUnit.Tests
 		{
 			SomeModel.TSomeModel objModel = new SomeModel.TSomeModel();
 			objModel.FKey = sKey;
+			objModel.Dirty = true;
 			Assert.ThrowsAny<Exception>(() => SomeModel.TSomeModel.SaveToSettings(ref objModel, "Refused.ini"));
+			Assert.True(objModel.Dirty);
 			Assert.ThrowsAny<Exception>(() => SomeModel.TSomeModel.OpenFromSettings(ref objModel, "Refused.ini"));
 			Assert.False(File.Exists("Refused.ini"));
 		}
