@@ -401,6 +401,14 @@ namespace MainFormUnit
 
 			try
 			{
+				// A close from the title bar asks as Exit does; Exit itself has asked already
+				// and keeps mnuFileExit disabled until the form has closed.
+				if (mnuFileExit.Enabled && CheckForSaveOrCancel(ref sMessage))
+				{
+					e.Cancel = true;
+					return;
+				}
+
 				// The handler passed here must equal the one added in FileNew for the removal to
 				// match.
 				proc = new ModelBase.TProcArgString(this.objModel_PropertyChanged);
@@ -1225,7 +1233,7 @@ namespace MainFormUnit
 			{
 				System.Windows.Forms.Application.DoEvents();
 			}
-			while(!(Environment.TickCount > finishTime + dt));
+			while(!(unchecked(Environment.TickCount - (int)finishTime) > dt));
 		}//end sub delayFor
 
 		/// <summary>
@@ -1467,7 +1475,7 @@ namespace MainFormUnit
 				{
 					// InputBox returns an empty string when the user cancels, so cancel and an
 					// empty entry are treated the same below.
-					sInputBoxMessage = Microsoft.VisualBasic.Interaction.InputBox("Save...", "Enter Name for model:", MainFormUnit.objModel.Key);
+					sInputBoxMessage = Microsoft.VisualBasic.Interaction.InputBox("Enter Name for model:", "Save...", MainFormUnit.objModel.Key);
 
 					// "(new)" is refused as a name, so the placeholder can never be stored as a
 					// real key.
@@ -1537,7 +1545,7 @@ namespace MainFormUnit
 						
 						// MsgBox blocks until the user chooses. Only Yes, No and Cancel can come
 						// back from YesNoCancel; anything else goes to default.
-						switch (Microsoft.VisualBasic.Interaction.MsgBox("Save As...", Microsoft.VisualBasic.MsgBoxStyle.YesNoCancel, sMessageBoxMessage))
+						switch (Microsoft.VisualBasic.Interaction.MsgBox(sMessageBoxMessage, Microsoft.VisualBasic.MsgBoxStyle.YesNoCancel, "Save As..."))
 						{
 							case Microsoft.VisualBasic.MsgBoxResult.Cancel:
 								//User clicked Cancel, so exit the control.
@@ -1548,7 +1556,10 @@ namespace MainFormUnit
 								//User clicked Yes, so save.
 								if (FileSave(true, ref sStatusMessage))
 								{
-									bCancel = false;
+									// FileSave also returns true when its name prompt is
+									// cancelled; the model is then still dirty, and that stops
+									// the caller as Cancel does.
+									bCancel = MainFormUnit.objModel.Dirty;
 								}
 								else
 								{
@@ -1684,7 +1695,7 @@ namespace MainFormUnit
 					{
 						// The prompt starts empty instead of with the current Key. A blank entry,
 						// a cancelled entry or "(new)" cancels the open.
-						sInputBoxMessage = Microsoft.VisualBasic.Interaction.InputBox("Open...", "Please enter model name:", "");
+						sInputBoxMessage = Microsoft.VisualBasic.Interaction.InputBox("Please enter model name:", "Open...", "");
 
 						if (!String.IsNullOrWhiteSpace(sInputBoxMessage) && sInputBoxMessage != "(new)")
 						{

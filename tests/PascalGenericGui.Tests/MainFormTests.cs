@@ -23,6 +23,10 @@ namespace MainFormUnit.Tests
 
 		public void Dispose()
 		{
+			if (MainFormUnit.objModel != null)
+			{
+				MainFormUnit.objModel.Dirty = false;
+			}
 			objForm.Close();
 			objForm.Dispose();
 		}
@@ -31,6 +35,36 @@ namespace MainFormUnit.Tests
 		{
 			FileInfo objInfo = new FileInfo(Valrirex_Laz_Utility.Valrirex_Laz_Utility.sLogFileName);
 			return objInfo.Exists ? objInfo.Length : 0;
+		}
+
+		/// <summary>
+		/// Answers the dialogs that the next step shows, one after another, by clicking the button
+		/// with each text.
+		/// </summary>
+		internal static void Answer(params string[] asButtons)
+		{
+			Timer objTimer = new Timer();
+			int iNext = 0;
+			objTimer.Interval = 500;
+			objTimer.Tick += (sender, e) =>
+			{
+				foreach (Form objDialog in Application.OpenForms)
+				{
+					foreach (Control objControl in objDialog.Controls)
+					{
+						if (objControl is Button && objControl.Text == asButtons[iNext])
+						{
+							if (++iNext == asButtons.Length)
+							{
+								objTimer.Stop();
+							}
+							((Button)objControl).PerformClick();
+							return;
+						}
+					}
+				}
+			};
+			objTimer.Start();
 		}
 
 		[Fact]
@@ -96,10 +130,16 @@ namespace MainFormUnit.Tests
 		}
 
 		[Fact]
-		public void FileNewOnACleanModelGivesAFreshModel()
+		public void FileNewKeepsAnUnsavedModelAndGivesAFreshOne()
 		{
 			SomeModel.TSomeModel objOld = MainFormUnit.objModel;
 			objForm.SomeStringEdit.Text = "abc";
+			Answer("Yes", "Cancel");
+			objForm.btnFileNew.PerformClick();
+			Assert.Same(objOld, MainFormUnit.objModel);
+			Assert.True(MainFormUnit.objModel.Dirty);
+			Assert.Equal("New cancelled.", objForm.lblStatus.Text);
+
 			MainFormUnit.objModel.Dirty = false;
 			objForm.btnFileNew.PerformClick();
 			Assert.NotSame(objOld, MainFormUnit.objModel);
@@ -108,8 +148,15 @@ namespace MainFormUnit.Tests
 		}
 
 		[Fact]
-		public void FileExitOnACleanModelClosesTheForm()
+		public void ClosingAsksOnADirtyModelAndFileExitClosesTheForm()
 		{
+			objForm.SomeStringEdit.Text = "abc";
+			Answer("Cancel");
+			objForm.Close();
+			Assert.True(objForm.Visible);
+			Assert.NotNull(MainFormUnit.objModel);
+
+			MainFormUnit.objModel.Dirty = false;
 			objForm.mnuFileExit.PerformClick();
 			Assert.True(objForm.IsDisposed || !objForm.Visible);
 			Assert.Null(MainFormUnit.objModel);
