@@ -17,7 +17,7 @@ public class  TModelBase
     internal string FKey;
     internal List<TProcArgString> FHandlers;
     internal bool FDirty;
-    public void bf()
+    public void InitKey()
     {
         // Replaces a null key with an empty string so later comparisons do not meet null.
         if(string.IsNullOrEmpty(FKey)) FKey="";
@@ -207,7 +207,7 @@ public class  TModelBase
     {
         TModelBase _Self = this;
 
-        _Self.bf();
+        _Self.InitKey();
 
         _Self.FDirty=false;
         // "(new)" marks a model never given a real key; the open and save checks reject it.

@@ -15,12 +15,12 @@ public class RealRange
 public RealRange(/*real*/ double l,/*real*/ double h)
 // Initialization
 {
-    az();
+    Init();
     this.l=l;
     this.h=h;
 }
 #line 14 "RealRange.pas"
-protected internal RealRange(){ az(); }
+protected internal RealRange(){ Init(); }
 #line 15 "RealRange.pas"
 public  override string ToString()
 {
@@ -67,7 +67,7 @@ public double High{get
 {return h;}}
 #line 4 "RealRange.pas"
 #line 7 "RealRange.pas"
-public void az(){}
+public void Init(){}
 }
 #line 7 "RealRange.pas"
 }

@@ -12,12 +12,12 @@ public class SystemIndex
     public SystemIndex(int val,bool inverted)
     // Initialization
     {
-        ba();
+        Init();
         this.val=val;
         this.inverted=inverted;
     }
 #line 8 "SystemIndex.pas"
-    protected internal SystemIndex(){ ba(); }
+    protected internal SystemIndex(){ Init(); }
 
 static SystemIndex()
 {
@@ -35,6 +35,6 @@ public bool IsInverted{get
 {return inverted;}}
 #line 6 "SystemIndex.pas"
 #line 9 "SystemIndex.pas"
-public void ba(){}
+public void Init(){}
 }
 }

@@ -19,7 +19,7 @@ public class NotPinnableWrapper
 #line 9 "NotPinnableWrapper.pas"
 public NotPinnableWrapper()
 {
-    bc();
+    Init();
 }
 #line 10 "NotPinnableWrapper.pas"
 
@@ -28,6 +28,6 @@ static NotPinnableWrapper()
 }
 #line 6 "NotPinnableWrapper.pas"
 #line 11 "NotPinnableWrapper.pas"
-public void bc(){}
+public void Init(){}
 }
 }

@@ -15,7 +15,7 @@ public class SliceType
 #line 7 "SliceType.pas"
     internal  SliceType(int sit,int f,int t,int st=1)
     {
-        bb();
+        Init();
         this.situation=sit;
         this.from=f;
         this.to=t;
@@ -27,14 +27,14 @@ public class SliceType
         this.count=-1;
     }
 #line 11 "SliceType.pas"
-    protected internal SliceType(){ bb(); }
+    protected internal SliceType(){ Init(); }
 
 static SliceType()
 {
 }
 #line 9 "SliceType.pas"
 #line 14 "SliceType.pas"
-public void bb(){}
+public void Init(){}
 }
 #line 14 "SliceType.pas"
 }

@@ -17,7 +17,7 @@ public class  TSomeModel: TModelBase
     internal int FSomeInteger;
     internal bool FSomeBoolean;
     internal DateTime FSomeDateTime;
-    public void bg()
+    public void InitSomeString()
     {
         // Replaces a null string with empty before the constructor assigns fields.
         if(string.IsNullOrEmpty(FSomeString)) FSomeString="";
@@ -240,7 +240,7 @@ public class  TSomeModel: TModelBase
         // true; with no key set, the base constructor already made it "(new)".
         TSomeModel _Self = this;
 
-        _Self.bg();
+        _Self.InitSomeString();
 
         _Self.SomeString=/*''*/"";
         _Self.SomeInteger=(int)(0);
