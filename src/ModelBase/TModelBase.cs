@@ -55,8 +55,6 @@ public class  TModelBase
     {
         string LString="";
         /*string;*/
-        string MSG="";
-        /*string;*/
         TProcArgString LDelegate;
         /*ModelBase.TProcArgString*/
         try
@@ -89,20 +87,17 @@ public class  TModelBase
         /*string;*/
         string msg="";
         /*string;*/
-        bool create=false;
-        /*boolean;*/
         try
         {
             try
             {
-                create=false;
-                msg= string.Format(/*"PropertyChanged firing: '{0}'"*/"PropertyChanged firing: '{0}'",(object)propertyName);
+                msg= string.Format(/*"PropertyChanged firing: '{0}'"*/"PropertyChanged firing: '{0}'",propertyName);
                 PABCSystem.PABCSystem.Writeln(msg);
                 _Self.OnNotifyPropertyChanged(propertyName);
             }
             finally
             {
-                msg= string.Format(/*"PropertyChanged fired: '{0}'"*/"PropertyChanged fired: '{0}'",(object)propertyName);
+                msg= string.Format(/*"PropertyChanged fired: '{0}'"*/"PropertyChanged fired: '{0}'",propertyName);
                 PABCSystem.PABCSystem.Writeln(msg);
             }
         }
@@ -162,29 +157,27 @@ public class  TModelBase
     /// </summary>
     public void RemoveHandler(TProcArgString f)
     {
-        string key="";
-        /*string;*/
         string LString="";
         /*string;*/
         try
         {
-            LString= string.Format(/*"FHandlers.Count (before): '{0}'"*/"FHandlers.Count (before): '{0}'",(object)(FHandlers.Count).ToString());
+            LString= string.Format(/*"FHandlers.Count (before): '{0}'"*/"FHandlers.Count (before): '{0}'",FHandlers.Count.ToString());
             PABCSystem.PABCSystem.Writeln(LString);
             if(!this.FHandlers.Remove(f))
             {
-                LString= string.Format(/*"item not extracted from FHandlers: '{0}'"*/"item not extracted from FHandlers: '{0}'",(object)(FHandlers.Count).ToString());
+                LString= string.Format(/*"item not extracted from FHandlers: '{0}'"*/"item not extracted from FHandlers: '{0}'",FHandlers.Count.ToString());
                 PABCSystem.PABCSystem.Writeln(LString);
             }
             else
             {
-                LString= string.Format(/*"FHandlers.Count (after): '{0}'"*/"FHandlers.Count (after): '{0}'",(object)(FHandlers.Count).ToString());
+                LString= string.Format(/*"FHandlers.Count (after): '{0}'"*/"FHandlers.Count (after): '{0}'",FHandlers.Count.ToString());
                 PABCSystem.PABCSystem.Writeln(LString);
             }
         }
         catch (Exception LException)
         {
-            key=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'RemoveHandler'*/"RemoveHandler",LException.StackTrace.ToString());
-            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(key);
+            LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'RemoveHandler'*/"RemoveHandler",LException.StackTrace.ToString());
+            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
         }
 #line 44 "ModelBase.pas"
     }
@@ -222,25 +215,23 @@ public class  TModelBase
     /// </summary>
     public void AddHandler(TProcArgString f)
     {
-        string key="";
-        /*string;*/
         string LString="";
         /*string;*/
         try
         {
-            LString= string.Format(/*"FHandlers.Count (before): '{0}'"*/"FHandlers.Count (before): '{0}'",(object)(FHandlers.Count).ToString());
+            LString= string.Format(/*"FHandlers.Count (before): '{0}'"*/"FHandlers.Count (before): '{0}'",FHandlers.Count.ToString());
             PABCSystem.PABCSystem.Writeln(LString);
             if(this.FHandlers.IndexOf(f)==-1)
             {
                 this.FHandlers.Add(f);
             }
-            LString= string.Format(/*"FHandlers.Count (after): '{0}'"*/"FHandlers.Count (after): '{0}'",(object)(FHandlers.Count).ToString());
+            LString= string.Format(/*"FHandlers.Count (after): '{0}'"*/"FHandlers.Count (after): '{0}'",FHandlers.Count.ToString());
             PABCSystem.PABCSystem.Writeln(LString);
         }
         catch (Exception LException)
         {
-            key=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'AddHandler'*/"AddHandler",LException.StackTrace.ToString());
-            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(key);
+            LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'AddHandler'*/"AddHandler",LException.StackTrace.ToString());
+            Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
         }
 #line 70 "ModelBase.pas"
     }

@@ -47,18 +47,12 @@ public class  TSomeModel: TModelBase
 #line 15 "SomeModel.pas"
     protected internal void SetSomeString(string Value)
     {
-        bool force=false;
-        /*boolean;*/
         TSomeModel _Self = this;
         string LString="";
         /*string;*/
-        string msg="";
-        /*string;*/
         try
         {
-            // force is always false here, so only a changed value or FForceNotify lets the update
-            // through.
-            if((this.FSomeString!=Value||force)||this.FForceNotify)
+            if(this.FSomeString!=Value||this.FForceNotify)
             {
                 this.FSomeString=Value;
                 _Self.NotifyPropertyChanged(/*"SomeString"*/"SomeString");
@@ -99,17 +93,13 @@ public class  TSomeModel: TModelBase
 #line 28 "SomeModel.pas"
     protected internal void SetSomeInteger(int Value)
     {
-        bool force=false;
-        /*boolean;*/
         TSomeModel _Self = this;
         string LString="";
-        /*string;*/
-        string msg="";
         /*string;*/
         try
         {
             // Same rule as the string setter: equal values are ignored unless FForceNotify is on.
-            if((this.FSomeInteger!=Value||force)||this.FForceNotify)
+            if(this.FSomeInteger!=Value||this.FForceNotify)
             {
                 this.FSomeInteger=Value;
                 _Self.NotifyPropertyChanged(/*"SomeInteger"*/"SomeInteger");
@@ -148,17 +138,13 @@ public class  TSomeModel: TModelBase
 #line 41 "SomeModel.pas"
     protected internal void SetSomeBoolean(bool Value)
     {
-        bool force=false;
-        /*boolean;*/
         TSomeModel _Self = this;
         string LString="";
-        /*string;*/
-        string msg="";
         /*string;*/
         try
         {
             // Equal booleans raise nothing unless FForceNotify is on.
-            if((this.FSomeBoolean!=Value||force)||this.FForceNotify)
+            if(this.FSomeBoolean!=Value||this.FForceNotify)
             {
                 this.FSomeBoolean=Value;
                 _Self.NotifyPropertyChanged(/*'SomeBoolean'*/"SomeBoolean");
@@ -197,18 +183,14 @@ public class  TSomeModel: TModelBase
 #line 55 "SomeModel.pas"
     protected internal void SetSomeDateTime(DateTime Value)
     {
-        bool force=false;
-        /*boolean;*/
         TSomeModel _Self = this;
         string LString="";
-        /*string;*/
-        string msg="";
         /*string;*/
         try
         {
             // DateTime inequality compares ticks only, so a value differing only in Kind counts as
             // unchanged.
-            if((this.FSomeDateTime!=Value||force)||this.FForceNotify)
+            if(this.FSomeDateTime!=Value||this.FForceNotify)
             {
                 this.FSomeDateTime=Value;
                 _Self.NotifyPropertyChanged(/*'SomeDateTime'*/"SomeDateTime");
@@ -243,7 +225,7 @@ public class  TSomeModel: TModelBase
         _Self.InitSomeString();
 
         _Self.SomeString=/*''*/"";
-        _Self.SomeInteger=(int)(0);
+        _Self.SomeInteger=0;
         _Self.SomeBoolean=false;
         // Uses local time at construction, so two new models rarely hold equal dates.
         _Self.SomeDateTime=DateTime.Now;
@@ -259,7 +241,7 @@ public class  TSomeModel: TModelBase
         TSomeModel _Self = this;
         string LString="";
         /*string;*/
-        bool mBoolean=false;
+        bool LDirty=false;
         /*boolean;*/
         try
         {
@@ -267,7 +249,7 @@ public class  TSomeModel: TModelBase
             {
                 this.FForceNotify=true;
                 // Saved before the re-assignments, because each forced setter sets Dirty to true.
-                mBoolean=_Self.Dirty;
+                LDirty=_Self.Dirty;
                 // Key raises its notice whatever the flag, since SetKey does not compare values.
                 _Self.Key=_Self.Key;
                 _Self.SomeString=_Self.SomeString;
@@ -276,7 +258,7 @@ public class  TSomeModel: TModelBase
                 _Self.SomeDateTime=_Self.SomeDateTime;
                 if(bPreserveDirty)
                 {
-                    _Self.Dirty=mBoolean;
+                    _Self.Dirty=LDirty;
                 }
                 else
                 {
@@ -319,18 +301,10 @@ public class  TSomeModel: TModelBase
         /*boolean*/
         string LString="";
         /*string*/
-        string msg="";
-        /*string*/
-        Object tObj;
-        /*object*/
-        bool mBoolean=false;
-        /*boolean;*/
         try
         {
             try
             {
-                tObj=false;
-                mBoolean=false;
                 if((string.IsNullOrWhiteSpace(objModel.Key)))
                 {
                     throw new Exception(/*'model.Key is null'*/"model.Key is null");
@@ -355,11 +329,7 @@ public class  TSomeModel: TModelBase
                 objModel.SomeInteger=int.Parse(LValues["SomeInteger"],CultureInfo.InvariantCulture);
                 objModel.SomeBoolean=bool.Parse(LValues["SomeBoolean"]);
                 objModel.SomeDateTime=DateTime.Parse(LValues["SomeDateTime"],CultureInfo.InvariantCulture,DateTimeStyles.RoundtripKind);
-                // mBoolean is always false at this point, so a valid key always clears Dirty.
-                if(!mBoolean)
-                {
-                    objModel.Dirty=false;
-                }
+                objModel.Dirty=false;
             }
             finally
             {
@@ -425,7 +395,7 @@ public class  TSomeModel: TModelBase
         {
             // The key is wrapped in a set before formatting, so the logged text is the set's
             // string form.
-            msg= string.Format(/*"Key: '{0}'"*/"Key: '{0}'",(object)PABCSystem.PABCSystem.CreateSet(new object[]{objModel.Key}));
+            msg= string.Format(/*"Key: '{0}'"*/"Key: '{0}'",PABCSystem.PABCSystem.CreateSet(objModel.Key));
             PABCSystem.PABCSystem.Writeln(msg);
             LString=Valrirex_Laz_Utility.Valrirex_Laz_Utility.FormatErrorForLog(LException.Message,/*'SaveToSettings'*/"SaveToSettings",LException.StackTrace.ToString());
             Valrirex_Laz_Utility.Valrirex_Laz_Utility.LogErrorToFile(LString);
