@@ -1226,14 +1226,14 @@ namespace MainFormUnit
 		/// </summary>
 		internal void delayFor(double dt)
 		{
-			double finishTime = 0;
+			int startTime = 0;
 
-			finishTime = Environment.TickCount;
+			startTime = Environment.TickCount;
 			do
 			{
 				System.Windows.Forms.Application.DoEvents();
 			}
-			while(!(unchecked(Environment.TickCount - (int)finishTime) > dt));
+			while(!(unchecked(Environment.TickCount - startTime) > dt));
 		}//end sub delayFor
 
 		/// <summary>

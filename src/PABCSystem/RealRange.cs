@@ -29,7 +29,7 @@ public  override string ToString()
 #line 17 "RealRange.pas"
     tStr="";
     // Formats as "low..high", for example 1.5 and 3 give "1.5..3".
-    tStr=string.Format(/*"{0}..{1}"*/"{0}..{1}",(object)(this.l),(object)(this.h));
+    tStr=string.Format(/*"{0}..{1}"*/"{0}..{1}",this.l,this.h);
     return tStr;
 #line 18 "RealRange.pas"
 }
